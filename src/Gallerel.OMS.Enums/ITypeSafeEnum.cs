@@ -1,0 +1,8 @@
+namespace Gallerel.OMS.Enums
+{
+    public interface ITypeSafeEnum
+    {
+        string Code { get; }
+        string Description { get; }
+    }
+}

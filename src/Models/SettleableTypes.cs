@@ -1,0 +1,9 @@
+namespace Gallerel.OMS.Models
+{
+    public enum SettleableTypes
+    {
+        Previous,
+        Day,
+        DayTrade
+    }
+}

@@ -1,0 +1,7 @@
+namespace Gallerel.OMS.Models.Interfaces
+{
+    public interface IAccount
+    {
+        int Account { get; }
+    }
+}
