@@ -104,18 +104,18 @@ namespace Gallerel.OMS.Models
 
 		public static ImmutableArray<Settleable> ToLowerEntries(this ISettlValues values, SettleableTypes type = SettleableTypes.Previous, SettleableTags tags = SettleableTags.None, string comment = null)
 			=> ImmutableArray.Create(
-				new Settleable(SettlementTypes.LowerD0, values.D0, type, tags, comment),
-				new Settleable(SettlementTypes.LowerD1, values.D1, type, tags, comment),
-				new Settleable(SettlementTypes.LowerD2, values.D2, type, tags, comment),
-				new Settleable(SettlementTypes.LowerD3, values.D3, type, tags, comment)
+				new Settleable(SettlementTypes.LowerBoundD0, values.D0, type, tags, comment),
+				new Settleable(SettlementTypes.LowerBoundD1, values.D1, type, tags, comment),
+				new Settleable(SettlementTypes.LowerBoundD2, values.D2, type, tags, comment),
+				new Settleable(SettlementTypes.LowerBoundD3, values.D3, type, tags, comment)
 			);
 
 		public static ImmutableArray<Settleable> ToUpperEntries(this ISettlValues values, SettleableTypes type = SettleableTypes.Previous, SettleableTags tags = SettleableTags.None, string comment = null)
 			=> ImmutableArray.Create(
-				new Settleable(SettlementTypes.UpperD0, values.D0, type, tags, comment),
-				new Settleable(SettlementTypes.UpperD1, values.D1, type, tags, comment),
-				new Settleable(SettlementTypes.UpperD2, values.D2, type, tags, comment),
-				new Settleable(SettlementTypes.UpperD3, values.D3, type, tags, comment)
+				new Settleable(SettlementTypes.UpperBoundD0, values.D0, type, tags, comment),
+				new Settleable(SettlementTypes.UpperBoundD1, values.D1, type, tags, comment),
+				new Settleable(SettlementTypes.UpperBoundD2, values.D2, type, tags, comment),
+				new Settleable(SettlementTypes.UpperBoundD3, values.D3, type, tags, comment)
 			);
 
 		public static Settleable Sum<TSource>(this TSource entries)
@@ -128,7 +128,7 @@ namespace Gallerel.OMS.Models
 				if (item.Settlement == SettlementTypes.Opening)
 					continue;
 
-				if (result.Settlement == SettlementTypes.Opening)
+				if (result.Settlement == SettlementTypes.None)
 					result = item;
 				else if (item.Settlement != result.Settlement)
 					throw new Exception($"Settlement was not consistent {result.Settlement} != {item.Settlement}");

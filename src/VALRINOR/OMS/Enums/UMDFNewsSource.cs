@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace Gallerel.OMS.Enums
 {
-	[JsonConverter(typeof(TypeSafeEnumConverter<SecurityTradingEvents>))]
+	[JsonConverter(typeof(TypeSafeEnumConverter<UMDFNewsSource>))]
 	[DebuggerDisplay("{" + nameof(Code) + ",nq} - {" + nameof(Description) + ",nq} ({GetType().Name,nq})")]
 	public sealed class UMDFNewsSource : ITypeSafeEnum
 	{
