@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Immutable;
 using Gallerel.OMS.Enums;
-using Gallerel.OMS.Models;
 using Newtonsoft.Json;
 
 namespace Gallerel.OMS.Models.Example

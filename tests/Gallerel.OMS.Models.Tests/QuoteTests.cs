@@ -92,8 +92,9 @@ namespace Gallerel.OMS.Models.Tests
 				Volume = new QuoteVolume { EntryDate = Day(3) }
 			};
 
-			Assert.Equal(3 * 86_400_000L, quote.GetTickStats().Tick.TS);
-			Assert.Equal(0m, quote.GetTickStats().PctChgPrevDay);
+			var stats = quote.GetTickStats();
+			Assert.Equal(3 * 86_400_000L, stats.Tick.TS);
+			Assert.Equal(0m, stats.PctChgPrevDay);
 			Assert.Equal(0, new Quote().GetTickStats().Tick.TS);
 			Assert.Equal(42, quote.GetTickStats(new TradeTick { TS = 42 }).Tick.TS);
 		}
