@@ -2,12 +2,15 @@ using System;
 using Gallerel.OMS.Enums;
 using Xunit;
 
+// TimestampTests moves the process to another time zone for a while
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Gallerel.OMS.Models.Tests
 {
 	// Job 8: quote summary
 	public class QuoteTests
 	{
-		private static DateTime Day(int day) => new DateTime(1970, 1, day, 0, 0, 0, DateTimeKind.Local);
+		private static DateTime Day(int day) => new DateTime(1970, 1, day, 0, 0, 0, DateTimeKind.Utc);
 
 		[Fact]
 		public void TickStatsFromLastTrade()
@@ -133,16 +136,30 @@ namespace Gallerel.OMS.Models.Tests
 		[Fact]
 		public void TimestampsAreMillisecondsSinceTheirEpoch()
 		{
-			var entryDate = new DateTime(1970, 1, 2, 0, 0, 1, DateTimeKind.Local);
+			// on a server three hours behind UTC
+			var zone = Environment.GetEnvironmentVariable("TZ");
+			Environment.SetEnvironmentVariable("TZ", "America/Sao_Paulo");
+			TimeZoneInfo.ClearCachedData();
+			try
+			{
+				var entryDate = new DateTime(1970, 1, 2, 0, 0, 1, DateTimeKind.Utc);
 
-			var book = new BookUpdate();
-			book.SetTimeStamp(entryDate);
-			Assert.Equal(86_401_000, book.TimeStamp);
-			Assert.Equal(entryDate, book.GetDateTime());
+				var book = new BookUpdate();
+				book.SetTimeStamp(entryDate);
+				Assert.Equal(86_401_000, book.TimeStamp);
+				Assert.Equal(entryDate, book.GetDateTime());
 
-			var tick = new TradeTick();
-			tick.SetTimeStamp(entryDate);
-			Assert.Equal(86_401_000, tick.TS);
+				var tick = new TradeTick();
+				tick.SetTimeStamp(entryDate);
+				Assert.Equal(86_401_000, tick.TS);
+				tick.SetTimeStamp(entryDate.ToLocalTime());
+				Assert.Equal(86_401_000, tick.TS);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TZ", zone);
+				TimeZoneInfo.ClearCachedData();
+			}
 
 			Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 1, DateTimeKind.Utc), new MDHistoryTick(86_401_000, 0, 0, 0, 0, 0).GetTickDate());
 		}

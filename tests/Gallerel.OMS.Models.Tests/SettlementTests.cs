@@ -123,10 +123,12 @@ namespace Gallerel.OMS.Models.Tests
 		}
 
 		[Fact]
-		public void SymmetricalSettledTakesD0AtSymmetricalIndex()
+		public void SymmetricalSettledAddsTheFirstD0Flow()
 		{
 			Assert.Equal(7m, new SymmetricalFlowValues { Opening = 7m, D0 = ImmutableArray<decimal>.Empty }.Settled);
-			Assert.Equal(12m, new SymmetricalFlowValues { Opening = 7m, D0 = ImmutableArray.Create(-3m, 5m) }.Settled);
+			Assert.Equal(7m, new SymmetricalFlowValues { Opening = 7m }.Settled);
+			Assert.Equal(4m, new SymmetricalFlowValues { Opening = 7m, D0 = ImmutableArray.Create(-3m) }.Settled);
+			Assert.Equal(4m, new SymmetricalFlowValues { Opening = 7m, D0 = ImmutableArray.Create(-3m, 5m) }.Settled);
 		}
 
 		[Fact]

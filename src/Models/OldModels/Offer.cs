@@ -58,7 +58,7 @@ namespace Gallerel.OMS.Models
         // Offset of milliseconds since UNIX epoch to when it was created
         [JsonIgnore]
         public static DateTime EpochDate = new DateTime(1970, 1, 1);
-        public void SetTimeStamp(DateTime entryDate) => TimeStamp = (long)(entryDate.ToLocalTime() - EpochDate).TotalMilliseconds;
+        public void SetTimeStamp(DateTime entryDate) => TimeStamp = (long)(entryDate.ToUniversalTime() - EpochDate).TotalMilliseconds;
         public DateTime GetDateTime() => EpochDate.AddMilliseconds(TimeStamp);
     }
     public struct BookReset

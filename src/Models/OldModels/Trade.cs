@@ -90,6 +90,6 @@ namespace Gallerel.OMS.Models
         // Offset of milliseconds since UNIX epoch to when it was created
         [JsonIgnore]
         public static DateTime EpochDate = new DateTime(1970, 1, 1);
-        public void SetTimeStamp(DateTime entryDate) => TS = (long)(entryDate.ToLocalTime() - EpochDate).TotalMilliseconds;
+        public void SetTimeStamp(DateTime entryDate) => TS = (long)(entryDate.ToUniversalTime() - EpochDate).TotalMilliseconds;
     }
 }

@@ -15,10 +15,10 @@ namespace Gallerel.OMS.Models
 		{
 			get
 			{
-				if (D0.Length == 0)
+				if (D0.IsDefaultOrEmpty)
 					return Opening;
 				
-				return Opening + D0[1];
+				return Opening + D0[0];
 			}
 		}
 	}
