@@ -16,10 +16,9 @@ namespace Gallerel.OMS.Models
 
         public Settleable(SettlementTypes settlement, decimal value, float weight, SettleableTypes settleableType = SettleableTypes.Previous, SettleableTags tags = SettleableTags.None, string comment = null)
         {
-            var code = (byte)settlement;
-            if ((code < 30 || code > 33) &&
-                (code < 40 || code > 43) &&
-                (code < 70 || code > 73))
+            if ((settlement < SettlementTypes.LD0 || settlement > SettlementTypes.LD3) &&
+                (settlement < SettlementTypes.LP0 || settlement > SettlementTypes.LP3) &&
+                (settlement < SettlementTypes.LeverageBaseD0 || settlement > SettlementTypes.LeverageBaseD3))
             {
                 throw new Exception("Weight can only be used on LX settlement entries.");
             }
