@@ -64,18 +64,17 @@ namespace Gallerel.OMS.Models
 
         public static Stock Mock(string symbol, string isin, short numDist, string tipoMerc, DateTime dataVenc, decimal fatCot)
         {
-            var table = new Stock();
-            var secType = TipoMercadoToSecurityType(tipoMerc);
+            var stock = new Stock();
 
-            table.Symbol = symbol;
-            table.Isin = isin;
-            table.NumDist = numDist;
-            table.SecurityType = (SecurityTypes)secType;
-            table.MaturityDate = dataVenc;
-            table.PriceDivisor = fatCot;
-            table.Mocked = true;
+            stock.Symbol = symbol;
+            stock.Isin = isin;
+            stock.NumDist = numDist;
+            stock.SecurityType = TipoMercadoToSecurityType(tipoMerc);
+            stock.MaturityDate = dataVenc;
+            stock.PriceDivisor = fatCot;
+            stock.Mocked = true;
 
-            return table;
+            return stock;
         }
 
         [JsonIgnore]
@@ -138,7 +137,7 @@ namespace Gallerel.OMS.Models
         public StockTypes StockType => SecurityToStockType(Symbol, SecurityType);
         public static StockTypes TipoMercadoToStockType(string symbol, string tipoMerc)
         {
-            return SecurityToStockType(symbol, (SecurityTypes)TipoMercadoToSecurityType(tipoMerc));
+            return SecurityToStockType(symbol, TipoMercadoToSecurityType(tipoMerc));
         }
         public static string TipoMercadoToSecurityType(string tipoMerc)
         {
